@@ -1,0 +1,5 @@
+using Volo.Abp.Modularity;
+
+namespace EvviRel.WhatsApp;
+
+public class WhatsAppApplicationContractsModule : AbpModule;
